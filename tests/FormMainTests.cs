@@ -23,8 +23,6 @@ namespace ColorsFinder.Tests
     /// </summary>
     public class FormMainTests
     {
-        static readonly Color Grey = Color.FromArgb(128, 128, 128);
-
         static FormMain Open(params string[] args)
         {
             var form = new FormMain(args);
@@ -219,7 +217,7 @@ namespace ColorsFinder.Tests
         [Fact]
         public void ColumnClickSortsTheListAsTextKeepingItsIndexesInStep()
         {
-            var form = Open(Picture(".png", Color.Red, Color.Black, Grey));
+            var form = Open(Picture(".png", Color.Red, Color.Black, Color.FromArgb(128, 128, 128)));
             Find(form);
             var listView = Get<ListView>(form, "listView");
             var colorList = Get<List<FoundColor>>(form, "colorList");

@@ -29,6 +29,7 @@ namespace ColorsFinder
         }
 
         private bool isRunning = false;
+        private Thread listingThread;
 
         private void buttonLoadImage_Click(object sender, EventArgs e)
         {
@@ -102,11 +103,15 @@ namespace ColorsFinder
         private void PrepareListing()
         {
             // Both lists are cleared together so list index i always matches ListView item i.
-            colorList.Clear();
+            lock (colorList) colorList.Clear();
             listView.Items.Clear();
+            // StopFinding and the loaders clear this flag, and a new scan replaces listingThread.
+            // Both are checked before every pixel, so a stop ends the scan at the next pixel. The
+            // flag is set here, before the thread starts, so a Stop pressed at once still counts.
+            isRunning = true;
             // The scan runs on its own thread so the window stays responsive.
-            var thread = new Thread(new ThreadStart(ListColors));
-            thread.Start();
+            listingThread = new Thread(new ThreadStart(ListColors));
+            listingThread.Start();
         }
 
         private void ListColors()
@@ -129,23 +134,20 @@ namespace ColorsFinder
                     if(this.InvokeRequired) this.Invoke(safeCallImage);
                     else image = (Bitmap)pictureImage.Image;
 
-                    // StopFinding and the loaders clear this flag. It is checked before every
-                    // pixel, so a stop ends the scan at the next pixel.
-                    isRunning = true;
-                    
-
                     for (int x = 0; x < image.Width; x++)
                     {
                         for (int y = 0; y < image.Height; y++)
                         {
                             // Returning here skips the button reset below; StopFinding has already
                             // set the buttons.
-                            if (isRunning == false) return;
+                            if (isRunning == false || listingThread != Thread.CurrentThread) return;
 
                             Color pixelColor = image.GetPixel(x, y);
 
                             // Each pixel is compared with every colour found so far, so the cost
-                            // grows with the number of distinct colours.
+                            // grows with the number of distinct colours. The UI thread changes
+                            // colorList only under this lock.
+                            lock (colorList)
                             foreach (FoundColor color in colorList)
                             {
                                 if (color.DrawColor == pixelColor)
@@ -184,8 +186,8 @@ namespace ColorsFinder
         }
 
         /// <summary>
-        /// This runs on the listing thread or the UI thread. Only the ListView and label updates
-        /// are marshalled. colorList is appended on the calling thread.
+        /// This runs on the listing thread or the UI thread. colorList, the ListView and the label
+        /// are changed on the UI thread, so the two lists stay in step.
         /// </summary>
         private void AddColor(Color color)
         {
@@ -198,7 +200,6 @@ namespace ColorsFinder
             int oleI = ColorTranslator.ToOle(color);
             string oleColor = oleI.ToString();
             FoundColor newColor = new FoundColor(drawColor, hexadecimalColor, oleColor);
-            colorList.Add(newColor);
 
             string[] values = { "", newColor.HexadecimalColor, newColor.OleColor, newColor.ColorA, newColor.ColorR, newColor.ColorG, newColor.ColorB, newColor.Hue, newColor.Brightness, newColor.Saturation };
             ListViewItem lineAdded = new ListViewItem(values);
@@ -208,6 +209,7 @@ namespace ColorsFinder
             lineAdded.UseItemStyleForSubItems = false;
 
             MethodInvoker safeCall = () => {
+                lock (colorList) colorList.Add(newColor);
                 listView.Items.Add(lineAdded);
                 labelCount.Text = colorList.Count.ToString() + " colors found";
             };
@@ -215,6 +217,7 @@ namespace ColorsFinder
             if(this.InvokeRequired) this.Invoke(safeCall);
             else
             {
+                lock (colorList) colorList.Add(newColor);
                 listView.Items.Add(lineAdded);
                 labelCount.Text = colorList.Count.ToString() + " colors found";
             }
@@ -301,6 +304,8 @@ namespace ColorsFinder
                 case "SATURATION": sortedColorList = colorListArray.OrderBy(p => p.Saturation); break;
             }
 
+            // The scan thread waits on this lock, so it never reads the list half rebuilt.
+            lock (colorList)
             if (sortedColorList != null)
             {
                 listView.Items.Clear();
@@ -317,7 +322,7 @@ namespace ColorsFinder
 
         private void buttonClear_Click(object sender, EventArgs e)
         {
-            colorList.Clear();
+            lock (colorList) colorList.Clear();
             listView.Items.Clear();
             labelCount.Text = "0 color found";
         }

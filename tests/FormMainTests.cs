@@ -72,11 +72,39 @@ namespace ColorsFinder.Tests
 
         static void Find(FormMain form)
         {
-            var find = Get<ToolStripButton>(form, "buttonStartFinding");
-            var stop = Get<ToolStripButton>(form, "buttonStopFinding");
-            find.PerformClick();
-            Assert.False(find.Enabled);
-            PumpUntil(() => find.Enabled && !stop.Enabled);
+            Get<ToolStripButton>(form, "buttonStartFinding").PerformClick();
+            Assert.False(Get<ToolStripButton>(form, "buttonStartFinding").Enabled);
+            AwaitScanEnd(form);
+        }
+
+        static void AwaitScanEnd(FormMain form)
+        {
+            PumpUntil(() => Get<ToolStripButton>(form, "buttonStartFinding").Enabled && !Get<ToolStripButton>(form, "buttonStopFinding").Enabled);
+        }
+
+        /// <summary>
+        /// Starts a scan of a picture whose first ten columns hold 1000 colours and whose other
+        /// pixels repeat the last of them, and returns once the 1000 are listed: the scan then
+        /// compares each further pixel with the whole list.
+        /// </summary>
+        static FormMain StartLongScan()
+        {
+            var form = Open(Save(new Bitmap(2000, 100), ".png", (x, y) => x < 10 ? Color.FromArgb(x, y, 7) : Color.FromArgb(9, 99, 7)));
+            Get<ToolStripButton>(form, "buttonStartFinding").PerformClick();
+            PumpUntil(() => Get<ListView>(form, "listView").Items.Count == 1000);
+            return form;
+        }
+
+        static void AssertInStep(FormMain form)
+        {
+            var listView = Get<ListView>(form, "listView");
+            var colorList = Get<List<FoundColor>>(form, "colorList");
+            Assert.Equal(colorList.Count, listView.Items.Count);
+            for (int i = 0; i < colorList.Count; i++)
+            {
+                Assert.Equal(colorList[i].HexadecimalColor, listView.Items[i].SubItems[1].Text);
+                Assert.Equal(colorList[i].DrawColor, listView.Items[i].SubItems[0].BackColor);
+            }
         }
 
         static List<string> Column(FormMain form, int column)
@@ -190,8 +218,23 @@ namespace ColorsFinder.Tests
             Assert.True(find.Enabled);
 
             // The scan ends at the next pixel: no colour is added after the stop.
-            var settle = Stopwatch.StartNew();
-            PumpUntil(() => settle.ElapsedMilliseconds > 500);
+            Action settle = () => { var watch = Stopwatch.StartNew(); PumpUntil(() => watch.ElapsedMilliseconds > 500); };
+            settle();
+            Assert.Equal(10, listView.Items.Count);
+
+            // A Stop pressed before the scan thread starts still ends the scan.
+            find.PerformClick();
+            stop.PerformClick();
+            settle();
+            Assert.Empty(listView.Items);
+
+            // A Find pressed right after a Stop runs one scan, not two beside each other.
+            find.PerformClick();
+            stop.PerformClick();
+            find.PerformClick();
+            PumpUntil(() => !stop.Enabled);
+            settle();
+            Assert.Equal(10, new HashSet<string>(Column(form, 1)).Count);
             Assert.Equal(10, listView.Items.Count);
         }
 
@@ -215,25 +258,29 @@ namespace ColorsFinder.Tests
         }
 
         [Fact]
-        public void ColumnClickSortsTheListAsTextKeepingItsIndexesInStep()
+        public void ColumnClickSortsTheListKeepingItsIndexesInStep()
         {
             var form = Open(Picture(".png", Color.Red, Color.Black, Color.FromArgb(128, 128, 128)));
             Find(form);
             var listView = Get<ListView>(form, "listView");
-            var colorList = Get<List<FoundColor>>(form, "colorList");
 
-            // Column 4 is R: "0" < "128" < "255".
+            // Column 4 is R.
             Call(form, "listView_ColumnClick", listView, new ColumnClickEventArgs(4));
             Assert.Equal(new[] { "#000000", "#808080", "#FF0000" }, Column(form, 1));
-            for (int i = 0; i < colorList.Count; i++)
-            {
-                Assert.Equal(colorList[i].HexadecimalColor, listView.Items[i].SubItems[1].Text);
-                Assert.Equal(colorList[i].DrawColor, listView.Items[i].SubItems[0].BackColor);
-            }
+            AssertInStep(form);
 
             // The Color column has no sort key and leaves the order as it is.
             Call(form, "listView_ColumnClick", listView, new ColumnClickEventArgs(0));
             Assert.Equal(new[] { "#000000", "#808080", "#FF0000" }, Column(form, 1));
+
+            // Sorting by hue while the scan reads the list neither breaks the scan nor lists a
+            // colour twice.
+            form = StartLongScan();
+            Call(form, "listView_ColumnClick", Get<ListView>(form, "listView"), new ColumnClickEventArgs(7));
+            AwaitScanEnd(form);
+            Assert.Equal(1000, new HashSet<string>(Column(form, 1)).Count);
+            Assert.Equal("#070707", Column(form, 1)[0]);
+            AssertInStep(form);
         }
 
         [Fact]
@@ -245,6 +292,14 @@ namespace ColorsFinder.Tests
             Assert.Empty(Get<ListView>(form, "listView").Items);
             Assert.Empty(Get<List<FoundColor>>(form, "colorList"));
             Assert.Equal("0 color found", Get<ToolStripStatusLabel>(form, "labelCount").Text);
+
+            // Clearing while the scan reads the list does not break it: it lists the colour it
+            // meets next again.
+            form = StartLongScan();
+            Get<ToolStripButton>(form, "buttonClear").PerformClick();
+            AwaitScanEnd(form);
+            Assert.Equal(new[] { "#096307" }, Column(form, 1));
+            AssertInStep(form);
         }
 
         [Fact]

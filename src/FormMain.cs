@@ -44,7 +44,9 @@ namespace ColorsFinder
             {
                 try
                 {
+                    Image oldImage = pictureImage.Image;
                     pictureImage.Image = Image.FromFile(openFileDialog.FileName);
+                    if (oldImage != null) oldImage.Dispose();
                     buttonStartFinding.Enabled = true;
                 }
                 catch (Exception exception)
@@ -62,7 +64,9 @@ namespace ColorsFinder
             {
                 try
                 {
+                    Image oldImage = pictureImage.Image;
                     pictureImage.Image = Clipboard.GetImage();
+                    if (oldImage != null) oldImage.Dispose();
                     buttonStartFinding.Enabled = true;
                 }
                 catch (Exception exception)
@@ -85,7 +89,9 @@ namespace ColorsFinder
             {
                 try
                 {
+                    Image oldImage = pictureImage.Image;
                     pictureImage.Image = new Bitmap(new WebClient().OpenRead(textLink.Text));
+                    if (oldImage != null) oldImage.Dispose();
                     buttonStartFinding.Enabled = true;
                 }
                 catch (Exception exception)
@@ -241,6 +247,7 @@ namespace ColorsFinder
                 // coordinates.
                 Bitmap bitmap = new Bitmap(pictureImage.Image);
                 Color pixelColor = bitmap.GetPixel(e.X, e.Y);
+                bitmap.Dispose();
 
                 for (int i = 0; i < colorList.Count; i++)
                 {
@@ -291,17 +298,16 @@ namespace ColorsFinder
             // The "Color" column has no case and leaves the list as it is.
             switch (listView.Columns[e.Column].Text.ToUpper())
             {
-                // The sort keys are strings, so numeric columns compare as text: "100" comes
-                // before "20".
+                // Numeric columns sort by value, so 20 comes before 100.
                 case "HEXADECIMAL": sortedColorList = colorListArray.OrderBy(p => p.HexadecimalColor); break;
-                case "OLE": sortedColorList = colorListArray.OrderBy(p => p.OleColor); break;
-                case "A": sortedColorList = colorListArray.OrderBy(p => p.ColorA); break;
-                case "R": sortedColorList = colorListArray.OrderBy(p => p.ColorR); break;
-                case "G": sortedColorList = colorListArray.OrderBy(p => p.ColorG); break;
-                case "B": sortedColorList = colorListArray.OrderBy(p => p.ColorB); break;
-                case "HUE": sortedColorList = colorListArray.OrderBy(p => p.Hue); break;
-                case "BRIGHTNESS": sortedColorList = colorListArray.OrderBy(p => p.Brightness); break;
-                case "SATURATION": sortedColorList = colorListArray.OrderBy(p => p.Saturation); break;
+                case "OLE": sortedColorList = colorListArray.OrderBy(p => ColorTranslator.ToOle(p.DrawColor)); break;
+                case "A": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.A); break;
+                case "R": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.R); break;
+                case "G": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.G); break;
+                case "B": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.B); break;
+                case "HUE": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.GetHue()); break;
+                case "BRIGHTNESS": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.GetBrightness()); break;
+                case "SATURATION": sortedColorList = colorListArray.OrderBy(p => p.DrawColor.GetSaturation()); break;
             }
 
             // The scan thread waits on this lock, so it never reads the list half rebuilt.
@@ -369,7 +375,9 @@ namespace ColorsFinder
 
                 try
                 {
+                    Image oldImage = pictureImage.Image;
                     pictureImage.Image = Image.FromFile(filename);
+                    if (oldImage != null) oldImage.Dispose();
                     buttonStartFinding.Enabled = true;
                 }
                 catch (Exception e)

@@ -197,15 +197,13 @@ namespace ColorsFinder
         /// </summary>
         private void AddColor(Color color)
         {
-            Color drawColor = color;
             // An unnamed colour from GetPixel gives "#RRGGBB" with alpha dropped. So colours
             // differing only in alpha share the hex and OLE values.
             string hexadecimalColor = ColorTranslator.ToHtml(color);
             // OLE packs the colour as 0x00BBGGRR, e.g. R=0x12, G=0x34, B=0x56 gives 0x563412 =
             // 5649426.
-            int oleI = ColorTranslator.ToOle(color);
-            string oleColor = oleI.ToString();
-            FoundColor newColor = new FoundColor(drawColor, hexadecimalColor, oleColor);
+            string oleColor = ColorTranslator.ToOle(color).ToString();
+            FoundColor newColor = new FoundColor(color, hexadecimalColor, oleColor);
 
             string[] values = { "", newColor.HexadecimalColor, newColor.OleColor, newColor.ColorA, newColor.ColorR, newColor.ColorG, newColor.ColorB, newColor.Hue, newColor.Brightness, newColor.Saturation };
             ListViewItem lineAdded = new ListViewItem(values);
